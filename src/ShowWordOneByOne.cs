@@ -8,6 +8,7 @@ using UnityEngine.UI;
 public class ShowWordOneByOne : MonoBehaviour
 {
     AudioSource audioSource;
+    int baseCharsPerTime;
     private float timer;
     private float audioPlayeTimer;
     private string words;
@@ -21,6 +22,7 @@ public class ShowWordOneByOne : MonoBehaviour
     void Start()
     {
         this.audioSource = this.GetComponent<AudioSource>();
+        this.baseCharsPerTime = this.charsPerTime;
     }
     void Update()
     {
@@ -61,6 +63,7 @@ public class ShowWordOneByOne : MonoBehaviour
     public void ShowWords(Text txtWorld, string words)
     {
         this.audioSource.Play();
+        this.charsPerTime = this.baseCharsPerTime;
         this.words = words;
         this.txtWorld = txtWorld;
         this.txtWorld.text = string.Empty;

@@ -12,7 +12,7 @@ public class UIMoveRepeat : MonoBehaviour
         {
             speed = 0.1f;
         }
-        if (xMoveOffset > 0 || yMoveOffset > 0)
+        if (xMoveOffset != 0 || yMoveOffset != 0)
         {
             // Speed-based, so speed is units per second; -1 Yoyo loops drift back and forth
             // forever.

@@ -12,10 +12,7 @@ public class Tweener : MonoBehaviour
     int loops = 1;
     public Tweener SetSpeedBased(bool isSpeedBased)
     {
-        if (isSpeedBased)
-        {
-            duration = byValue.Length() / duration;
-        }
+        duration = isSpeedBased ? byValue.Length() / duration : duration;
         return this;
     }
     public Tweener SetLoops(int loops, LoopType loopType)

@@ -29,7 +29,9 @@ public class ScriptTests
     [InlineData(100, 25, 30)]
     public void ShowWordsTypesFiveCharsASecondThenAll(int length, int frames, int shown)
     {
-        string words = new string('a', length);
+        string words = new('a', length);
+        showWord.ShowWords(text, words);
+        Frames(frames);
         showWord.ShowWords(text, words);
         Frames(frames);
         Assert.Equal(shown, text.text.Length);
@@ -41,16 +43,16 @@ public class ScriptTests
     [Fact]
     public void ForceFinishShowsAllWords()
     {
-        showWord.ShowWords(text, "Hello there");
+        showWord.ShowWords(text, "Hi");
         showWord.ForceFinish();
-        Assert.Equal("Hello there", text.text);
+        Assert.Equal("Hi", text.text);
         Assert.True(showWord.IsFinish());
     }
 
     [Theory]
-    [InlineData(2f, 1f, 20, 1f)]
-    [InlineData(2f, 0f, 4, 0.1f)]
-    [InlineData(0f, 1f, 4, 0f)]
+    [InlineData(2, 1, 20, 1)]
+    [InlineData(2, 0, 4, 0.1f)]
+    [InlineData(0, 1, 4, 0)]
     public void UIMoveRepeatMovesToAndFro(float xMoveOffset, float speed, int frames, float x)
     {
         UIMoveRepeat move = dialog.AddComponent<UIMoveRepeat>();
