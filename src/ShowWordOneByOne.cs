@@ -12,7 +12,7 @@ public class ShowWordOneByOne : MonoBehaviour
     private float timer;
     private float audioPlayeTimer;
     private string words;
-    private Text txtWorld;
+    private Text txtWords;
     public int charsPerTime = 5;
 
     /// <summary>
@@ -54,19 +54,19 @@ public class ShowWordOneByOne : MonoBehaviour
 
 
             }
-            this.txtWorld.text = this.words.Substring(0, content_length);
+            this.txtWords.text = this.words.Substring(0, content_length);
         }
 
 
     }
 
-    public void ShowWords(Text txtWorld, string words)
+    public void ShowWords(Text txtWords, string words)
     {
         this.audioSource.Play();
         this.charsPerTime = this.baseCharsPerTime;
         this.words = words;
-        this.txtWorld = txtWorld;
-        this.txtWorld.text = string.Empty;
+        this.txtWords = txtWords;
+        this.txtWords.text = string.Empty;
         this.timer = 0;
         this.isFinish = false;
     }
@@ -74,7 +74,7 @@ public class ShowWordOneByOne : MonoBehaviour
     public void ForceFinish()
     {
         this.audioSource.Play();
-        this.txtWorld.text = this.words;
+        this.txtWords.text = this.words;
         this.isFinish = true;
     }
     public bool IsFinish()
