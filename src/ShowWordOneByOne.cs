@@ -10,7 +10,7 @@ public class ShowWordOneByOne : MonoBehaviour
     AudioSource audioSource;
     int baseCharsPerTime;
     private float timer;
-    private float audioPlayeTimer;
+    private float audioPlayTimer;
     private string words;
     private Text txtWords;
     public int charsPerTime = 5;
